@@ -210,7 +210,7 @@ namespace DirForm
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(88, 24);
             this.btnOk.TabIndex = 0;
-            this.btnOk.Tag = "#L=013\"";
+            this.btnOk.Tag = "#L=013#";
             this.btnOk.Text = "&Nhan";
             // 
             // btnCancel

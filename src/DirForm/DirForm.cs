@@ -24,7 +24,7 @@ namespace DirForm
 					Public.SysID = "Lot";
 					// SysID must be set first because the messages are loaded for this module's
 					// id.
-					Message.InitMessage(Public.SysID);
+					FA.Global.Message.InitMessage(Public.SysID);
 					FA.Business.DmLo lo = new FA.Business.DmLo();
 					FA.Form.frmList frmLot = new FA.Form.frmList();
 					// There is one flag per menu item, in order, and only the fifth item is
@@ -34,7 +34,7 @@ namespace DirForm
 					// boObject and FormDetail are static, so they apply to every frmList.
 					FA.Form.frmList.boObject = lo;
 					FA.Form.frmList.FormDetail = new Detail();
-					frmLot.Show();
+					Application.Run(frmLot);
 					Public.CloseConnection();
 				}
 			}

@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace FA.Form.Control
+{
+    public class FAButton : Button
+    {
+    }
+}

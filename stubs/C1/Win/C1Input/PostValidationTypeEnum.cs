@@ -1,0 +1,8 @@
+// Stand-in for ComponentOne's enumeration: the value that the forms name.
+namespace C1.Win.C1Input
+{
+    public enum PostValidationTypeEnum
+    {
+        RequiredField
+    }
+}

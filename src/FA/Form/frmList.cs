@@ -26,7 +26,6 @@ namespace FA.Form
 
         private DataGridView grdList = new DataGridView();
         private MenuStrip mnuList = new MenuStrip();
-        private DataSet dsList;
 
         public frmList()
         {
@@ -85,8 +84,7 @@ namespace FA.Form
                 Public.PrintError(boObject.Exception);
                 return;
             }
-            dsList = dataSet;
-            grdList.DataSource = dsList.Tables[0].DefaultView;
+            grdList.DataSource = dataSet.Tables[0].DefaultView;
         }
 
         // A new row, holding the values of source when there is one.
@@ -105,7 +103,7 @@ namespace FA.Form
                 return;
             DataRow dataRow = row.Row;
             row.Delete();
-            boObject.SaveData(dsList);
+            boObject.SaveData(dataRow.Table.DataSet);
             if (boObject.Exception != null)
             {
                 dataRow.RejectChanges();

@@ -36,11 +36,11 @@ namespace FA.Form
             codeBox.Validated += new EventHandler(codeBox_Validated);
         }
 
-        // Looks value up once; the row is drvReturn. The caller writes what it takes itself.
+        // Looks value up once; the row is drvReturn. No controls are bound, so updateRecord has nothing
+        // to write: the caller writes what it takes.
         public LookUpLib(string value, bool updateRecord, bool showList, string filter, string table)
             : this(showList, filter, table)
         {
-            this.updateRecord = updateRecord;
             LookUp(value);
         }
 

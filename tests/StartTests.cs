@@ -1,4 +1,7 @@
+using System.Linq;
+using System.Reflection;
 using System.Security.Principal;
+using System.Windows.Forms;
 using Xunit;
 
 using DirForm;
@@ -24,6 +27,28 @@ namespace Tests
             {
                 Helpers.Scalar("insert into userinfo (user_name) values (@p0)", user);
             }
+        }
+
+        [Fact]
+        public void MainKeepsTheListOpenUntilItIsClosed()
+        {
+            Helpers.Start();
+            bool listOpen = false;
+            using (Timer closer = new Timer { Interval = 500 })
+            {
+                closer.Tick += delegate
+                {
+                    closer.Stop();
+                    FA.Form.frmList list = Application.OpenForms.OfType<FA.Form.frmList>().FirstOrDefault();
+                    listOpen = list != null && list.Visible;
+                    list?.Close();
+                };
+                closer.Start();
+                typeof(global::DirForm.DirForm).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            }
+            // Main closes the shared connection as it ends; the other tests open it again.
+            Public.Connection = null;
+            Assert.True(listOpen);
         }
 
         [Fact]

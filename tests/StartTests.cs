@@ -32,7 +32,6 @@ namespace Tests
         [Fact]
         public void MainKeepsTheListOpenUntilItIsClosed()
         {
-            Helpers.Start();
             bool listOpen = false;
             using (Timer closer = new Timer { Interval = 500 })
             {

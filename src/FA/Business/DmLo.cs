@@ -68,7 +68,7 @@ namespace FA.Business
         public override void SaveData(DataSet dsDataSet)
         {
             DataTable dtLo;
-            DataTier	dtLo1;
+            DataTier	dataTier;
 
             try
             {
@@ -84,18 +84,18 @@ namespace FA.Business
                         {
                             //	Thiết	lập	DataTier
 
-                            dtLo1 = new Table("DmLo");
-                            dtLo1.SaveData(dtLo);
+                            dataTier = new Table("DmLo");
+                            dataTier.SaveData(dtLo);
 
-                            if (dtLo1.Exception != null)
+                            if (dataTier.Exception != null)
                             {
                                 AffectedRecords = 0;
                                 // Rethrown so the shared catch records the data tier's error on
                                 // this object; AffectedRecords stays zero.
-                                throw dtLo1.Exception;
+                                throw dataTier.Exception;
                             }
 
-                            AffectedRecords = dtLo1.AffectedRecords;
+                            AffectedRecords = dataTier.AffectedRecords;
 
                             // Accepting only after a successful save keeps failed edits pending
                             // for a retry.
@@ -111,7 +111,7 @@ namespace FA.Business
             finally
             {
                 dtLo = null;		// Giải phóng bộ nhớ
-                dtLo1 = null;
+                dataTier = null;
             }
         }
         /// <summary>

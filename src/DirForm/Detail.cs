@@ -781,13 +781,13 @@ namespace DirForm
             // field still goes through dmkh rather than leaving a blank code unchecked.
             if (String.Compare(new_Value, old_Value) != 0 || new_Value == string.Empty)
             {
-                LookUpLib lupo = new LookUpLib(new_Value, false, true, "status='1'", "dmkh");
+                LookUpLib lukh = new LookUpLib(new_Value, false, true, "status='1'", "dmkh");
                 // With no row returned, the typed code, the bound record and the shown name are
                 // all left as they were.
-                if (lupo.drvReturn != null)
+                if (lukh.drvReturn != null)
                 {
-                    new_Value = Public.Get_String(lupo.drvReturn["ma_kh"]);
-                    string ten_kh = Public.Get_String(lupo.drvReturn["ten_kh"]);
+                    new_Value = Public.Get_String(lukh.drvReturn["ma_kh"]);
+                    string ten_kh = Public.Get_String(lukh.drvReturn["ten_kh"]);
                     // The record and the textbox both take the code as dmkh returns it, which can
                     // differ from what was typed.
                     frmList.drv["ma_kh"] = txtMa_kh.Value = new_Value;

@@ -245,7 +245,7 @@ namespace DirForm
             this.cboStatus.HighLightRowStyle = style5;
             this.cboStatus.Images.Add(((System.Drawing.Image)(resources.GetObject("cboStatus.Images"))));
             this.cboStatus.ItemHeight = 15;
-            this.cboStatus.ItemsString = "1,1-Sử dụng" + (System.Char)(59) + "0,0-Không sd";
+            this.cboStatus.ItemsString = "1,1-Sử dụng" + this.cboStatus.AddItemSeparator + "0,0-Không sd";
             faList1.Display = "Sử dụng";
             faList1.Value = "1";
             this.cboStatus.List = new FA.Form.Control.FAList[] {
